@@ -1,0 +1,8 @@
+namespace orange;
+
+public enum TocFormat
+{
+    Docx,
+    Xlsx,
+    Txt,
+}

@@ -26,6 +26,7 @@ namespace orange
             pictureBox1 = new PictureBox();
             label2 = new Label();
             label6 = new Label();
+            linkLabel1 = new LinkLabel();
             ((System.ComponentModel.ISupportInitialize)pictureBox1).BeginInit();
             SuspendLayout();
             // 
@@ -102,11 +103,23 @@ namespace orange
             label6.TabIndex = 12;
             label6.Text = "示例科技（https://vendor.example）";
             // 
+            // linkLabel1
+            // 
+            linkLabel1.AutoSize = true;
+            linkLabel1.Location = new Point(214, 400);
+            linkLabel1.Name = "linkLabel1";
+            linkLabel1.Size = new Size(39, 20);
+            linkLabel1.TabIndex = 13;
+            linkLabel1.TabStop = true;
+            linkLabel1.Text = "官网";
+            linkLabel1.LinkClicked += linkLabel1_LinkClicked;
+            // 
             // SigninForm
             // 
             AutoScaleDimensions = new SizeF(9F, 20F);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(313, 474);
+            Controls.Add(linkLabel1);
             Controls.Add(label6);
             Controls.Add(label2);
             Controls.Add(pictureBox1);
@@ -133,5 +146,6 @@ namespace orange
         private PictureBox pictureBox1;
         private Label label2;
         private Label label6;
+        private LinkLabel linkLabel1;
     }
 }

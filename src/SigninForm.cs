@@ -24,7 +24,7 @@ namespace orange
         /// Endpoint that every sign-in request is posted to; Signin passes it to FetchPOST as the
         /// url argument.
         /// </summary>
-        private static readonly string url = @"https://vendor.example/api/v2/validate";
+        private static readonly string url = Environment.GetEnvironmentVariable("ORANGE_SIGNIN_URL") ?? @"https://vendor.example/api/v2/validate";
 
         /// <summary>
         /// HTTP POST 方式请求数据输入类的JSON对象，返回类的JSON对象

@@ -84,7 +84,7 @@ namespace orange
             var userPath = Environment.GetEnvironmentVariable("USERPROFILE");
             // Per-user fonts are looked up under the profile's local app data Windows\Fonts
             // folder; if that folder is missing, the result is an empty map.
-            var folderPath = Path.Join(userPath, @"AppData\Local\Microsoft\Windows\Fonts");
+            var folderPath = Path.Combine(userPath ?? "", @"AppData\Local\Microsoft\Windows\Fonts");
             DirectoryInfo direSystemFonts = new DirectoryInfo(folderPath);
             var systemFonts = new SortedDictionary<string, string>();
             if (!direSystemFonts.Exists)

@@ -1,0 +1,10 @@
+namespace orange;
+
+static class Program
+{
+    [STAThread]
+    static void Main()
+    {
+        Application.Run(new SigninForm());
+    }
+}

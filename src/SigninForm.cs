@@ -35,9 +35,9 @@ namespace orange
         static async Task<JObject> FetchPOST(string url, JObject body)
         {
             // A new client is made for each call and disposed when the method returns. Only
-            // HttpRequestException is caught, which EnsureSuccessStatusCode throws for a non-2xx
-            // status. Other exceptions, such as a parse failure in JObject.Parse, pass up to the
-            // caller.
+            // HttpRequestException, which EnsureSuccessStatusCode throws for a non-2xx status, and
+            // TaskCanceledException, which the client throws when its timeout passes, are caught.
+            // Other exceptions, such as a parse failure in JObject.Parse, pass up to the caller.
             using var client = new HttpClient();
             try
             {
@@ -49,7 +49,7 @@ namespace orange
                 var responseBody = await response.Content.ReadAsStringAsync();
                 return JObject.Parse(responseBody);
             }
-            catch (HttpRequestException e)
+            catch (Exception e) when (e is HttpRequestException or TaskCanceledException)
             {
                 MessageBox.Show("Exception Message: " + e.Message);
                 // Null tells Signin that the request failed, after the user has already seen the

@@ -19,12 +19,18 @@ class BaseToc
         // Cleared on every parse, so one instance can be reused for each file.
         bookmarkItems = [];
         var pdfDoc = new PdfDocument(new PdfReader(srcFile));
-        var outlines = pdfDoc.GetOutlines(false);
-        // Named destinations are needed to resolve bookmarks that point to a name rather than
-        // directly to a page.
-        var names = pdfDoc.GetCatalog().GetNameTree(PdfName.Dests);
-        GetBookmark(outlines, names, pdfDoc);
-        pdfDoc.Close();
+        try
+        {
+            var outlines = pdfDoc.GetOutlines(false);
+            // Named destinations are needed to resolve bookmarks that point to a name rather than
+            // directly to a page.
+            var names = pdfDoc.GetCatalog().GetNameTree(PdfName.Dests);
+            GetBookmark(outlines, names, pdfDoc);
+        }
+        finally
+        {
+            pdfDoc.Close();
+        }
     }
 
     /// <summary>

@@ -134,7 +134,7 @@ namespace orange
         {
             // Loads the file into a private collection only to read its first family name; a file
             // that yields no families maps to an empty name.
-            var pfc = new PrivateFontCollection();
+            using var pfc = new PrivateFontCollection();
             if (fontfilename.EndsWith(".ttf") || fontfilename.EndsWith(".TTF"))
             {
                 pfc.AddFontFile(fontfilename);

@@ -12,10 +12,10 @@ static class Gui
     public static T Field<T>(object owner, string name) =>
         (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
 
-    /// <summary>Handles the form events until done gives true, for 20 seconds at most.</summary>
-    public static bool PumpUntil(Func<bool> done)
+    /// <summary>Handles the form events until done gives true, for 20 seconds at most unless told.</summary>
+    public static bool PumpUntil(Func<bool> done, int seconds = 20)
     {
-        var deadline = DateTime.Now.AddSeconds(20);
+        var deadline = DateTime.Now.AddSeconds(seconds);
         while (!done() && DateTime.Now < deadline)
         {
             Application.DoEvents();

@@ -23,11 +23,11 @@ public class SigninFormTests
             var textBox = Gui.Field<TextBox>(form, "textBox1");
             var label = Gui.Field<Label>(form, "label4");
             using var boxes = new MessageBoxes();
-            bool Signin(string mobile)
+            bool Signin(string mobile, int seconds = 20)
             {
                 textBox.Text = mobile;
                 var task = (Task<bool>)typeof(SigninForm).GetMethod("Signin", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, null);
-                Assert.True(Gui.PumpUntil(() => task.IsCompleted));
+                Assert.True(Gui.PumpUntil(() => task.IsCompleted, seconds));
                 return task.Result;
             }
 
@@ -49,10 +49,25 @@ public class SigninFormTests
             Assert.True(Gui.PumpUntil(() => label.ForeColor == System.Drawing.Color.Red));
             Assert.Equal("该手机号未注册未订阅或订阅已过期", label.Text);
             Assert.Empty(Application.OpenForms.OfType<Form1>());
+
+            // An endpoint that takes the connection and never answers: the client times out after
+            // 100 seconds, and the sign-in fails with a message instead of a crash.
+            server.Kill();
+            server.WaitForExit();
+            listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+            listener.Start();
+            var shown = boxes.Texts.Count;
+            Assert.False(Signin("13800000000", 120));
+            Assert.StartsWith("Exception Message", Assert.Single(boxes.Texts.Skip(shown)));
         }
         finally
         {
-            server.Kill();
+            listener.Stop();
+            if (!server.HasExited)
+            {
+                server.Kill();
+            }
         }
     }
 }

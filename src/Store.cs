@@ -85,13 +85,13 @@ namespace orange
             // Per-user fonts are looked up under the profile's local app data Windows\Fonts
             // folder; if that folder is missing, the result is an empty map.
             var folderPath = Path.Combine(userPath ?? "", @"AppData\Local\Microsoft\Windows\Fonts");
-            DirectoryInfo direSystemFonts = new DirectoryInfo(folderPath);
-            var systemFonts = new SortedDictionary<string, string>();
-            if (!direSystemFonts.Exists)
+            DirectoryInfo direUserFonts = new DirectoryInfo(folderPath);
+            var userFonts = new SortedDictionary<string, string>();
+            if (!direUserFonts.Exists)
             {
-                return systemFonts;
+                return userFonts;
             }
-            foreach (var file in direSystemFonts.GetFileSystemInfos())
+            foreach (var file in direUserFonts.GetFileSystemInfos())
             {
                 var filefullname = file.FullName;
                 // Only files ending in .ttf or .TTF are taken, so .ttc and .otf files are ignored.
@@ -100,11 +100,11 @@ namespace orange
                 if (filefullname.EndsWith(".ttf") || filefullname.EndsWith(".TTF"))
                 {
                     var fontname = GetFontName(filefullname);
-                    systemFonts[fontname] = filefullname;
+                    userFonts[fontname] = filefullname;
                 }
             }
 
-            return systemFonts;
+            return userFonts;
         }
 
         /// <summary>

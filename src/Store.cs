@@ -47,10 +47,9 @@ namespace orange
             // Fallback returned when the name is not in the map, so an uninstalled family still
             // yields a usable font file.
             var defaultTtfFile = "C:/Windows/Fonts/simhei.ttf";
-            var fontDict = _fontDict;
-            if (fontDict.ContainsKey(fontName))
+            if (_fontDict.ContainsKey(fontName))
             {
-                defaultTtfFile = fontDict[fontName];
+                defaultTtfFile = _fontDict[fontName];
             }
             return defaultTtfFile;
         }

@@ -41,10 +41,10 @@ namespace orange
             using var client = new HttpClient();
             try
             {
-                HttpContent contch = new StringContent(body.ToString());
+                HttpContent content = new StringContent(body.ToString());
                 // Marks the body as JSON; StringContent on its own would send it as text/plain.
-                contch.Headers.ContentType = new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/json");
-                HttpResponseMessage response = await client.PostAsync(url, contch);
+                content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/json");
+                HttpResponseMessage response = await client.PostAsync(url, content);
                 response.EnsureSuccessStatusCode();
                 var responseBody = await response.Content.ReadAsStringAsync();
                 return JObject.Parse(responseBody);

@@ -56,10 +56,9 @@ class DocxGenerate : ITocGenerate
         selection.ParagraphFormat.WordWrap = 0;
         selection.ParagraphFormat.FirstLineIndent = 0f;
         selection.ParagraphFormat.TabStops.ClearAll();
-        TabStops TabStop = selection.ParagraphFormat.TabStops;
         // A single tab stop at 14.6 cm with a dot leader draws the dotted line between each title
         // and its page number.
-        TabStop.Add(
+        selection.ParagraphFormat.TabStops.Add(
             wordApp.CentimetersToPoints(14.6f),
             WdHorizontalLineAlignment.wdHorizontalLineAlignLeft,
             WdTabLeader.wdTabLeaderDots);

@@ -15,10 +15,9 @@ class XlsxGenerate : ITocGenerate
     {
         //声明Application对象，操作excel程序
         Microsoft.Office.Interop.Excel._Application excelApp = new Microsoft.Office.Interop.Excel.Application();
-        object _missing = System.Type.Missing;
 
         // A workbook from the default template starts with one worksheet, which takes the rows.
-        Workbook _workbook = excelApp.Workbooks.Add(_missing);
+        Workbook _workbook = excelApp.Workbooks.Add(System.Type.Missing);
         Worksheet _worksheet = (Worksheet)_workbook.Worksheets[1];
         var row = 1;
         foreach (BookmarkItem bookmarkItem in bookmarkItems)
